@@ -1,0 +1,1 @@
+public enum RealWorldTerrainDownloadType {data, file, www}
