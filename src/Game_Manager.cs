@@ -235,10 +235,16 @@ public class Game_Manager : MonoBehaviour {
 		
 	}
 	
+	void ShowToturialHand()
+	{
+		hand.SetActive(true);
+		PlayerPrefs.SetInt("TOTURIAL", PlayerPrefs.GetInt("TOTURIAL") + 1);
+	}
+	
 	void segull_camera()
 	{
 		main_Camera.enabled=false;
-		main_Camera.GetComponent<SmoothFollow>().enabled=false;
+		main_Camera.GetComponent<SmoothFollowCSharp>().enabled=false;
 		segull.SetActive(true);
 		
 		Invoke("time_scale_down",2.5f);
@@ -532,8 +538,8 @@ public class Game_Manager : MonoBehaviour {
 	void came_on()
 	{
 		
-		Camera_Start_anim.GetComponent<SmoothLookAt>().enabled=false;
-		Camera_Start_anim.GetComponent<SmoothFollow>().enabled=true;
+		Camera_Start_anim.GetComponent<Smooth_Look_At>().enabled=false;
+		Camera_Start_anim.GetComponent<SmoothFollowCSharp>().enabled=true;
 		isCamera=false;
 		
 	}

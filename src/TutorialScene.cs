@@ -1,5 +1,5 @@
 /*
- * Loads the scene named Main when BackToTitle is called, leaving the tutorial for the title
+ * Loads the scene named Menu when BackToTitle is called, leaving the tutorial for the title
  * screen.
  */
 using UnityEngine;
@@ -19,7 +19,7 @@ public class TutorialScene : MonoBehaviour {
 	}
 	
 	public void BackToTitle () {
-		Application.LoadLevel ("Main");
+		Application.LoadLevel ("Menu");
 	}
 	
 }                          //end of class

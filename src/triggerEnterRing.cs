@@ -61,7 +61,7 @@ public class triggerEnterRing : MonoBehaviour {
 	{
 		
 		
-		main_camera.GetComponent<SmoothFollow>().enabled = true;
+		main_camera.GetComponent<SmoothFollowCSharp>().enabled = true;
 		main_camera.enabled = true;
 		
 		Destroy (segull_obj);
