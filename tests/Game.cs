@@ -39,6 +39,12 @@ public class Game
 
 	public static GameObject Obj(string name) { return Engine.FindAny(name); }
 
+	/// <summary>The clips of the one-shot sounds playing now.</summary>
+	public static string[] OneShots()
+	{
+		return Engine.objects.Where(g => g.name == "One shot audio").Select(g => g.GetComponent<AudioSource>().clip.name).ToArray();
+	}
+
 	public static T Get<T>(string name) { return Obj(name).GetComponent<T>(); }
 
 	/// <summary>From the splash through the store's level choice to a level's first seconds of play.</summary>

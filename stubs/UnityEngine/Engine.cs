@@ -254,7 +254,7 @@ namespace UnityEngine
 		internal static void DestroyNow(Object obj)
 		{
 			GameObject go = obj as GameObject;
-			if (go == null)
+			if (ReferenceEquals(go, null))
 			{
 				Component c = (Component)obj;
 				if (c is MonoBehaviour) Sleep((MonoBehaviour)c);

@@ -95,7 +95,7 @@ namespace UnityEngine
 			if (c is Transform && components.Count > 0)
 			{
 				// A RectTransform takes the place of the plain Transform, as in Unity.
-				((Transform)c).CopyFrom(transform);
+				((Transform)c).Replace(transform);
 				components[0] = c;
 			}
 			else
@@ -148,8 +148,9 @@ namespace UnityEngine
 			GameObject copy = new GameObject(name);
 			copy.tag = tag;
 			copy.active = active;
-			copy.transform.CopyFrom(transform);
 			copy.transform.SetParent(parent, false);
+			copy.transform.localPosition = transform.localPosition;
+			copy.transform.localRotation = transform.localRotation;
 			foreach (Component c in components.Skip(1))
 				copy.components.Add(c.CloneFor(copy));
 			foreach (Transform child in transform.children.ToArray())

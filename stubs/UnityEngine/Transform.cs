@@ -34,11 +34,14 @@ namespace UnityEngine
 			}
 		}
 
-		internal void CopyFrom(Transform t)
+		/// <summary>Takes the place of t: its pose, its parent and its children.</summary>
+		internal void Replace(Transform t)
 		{
 			localPosition = t.localPosition;
 			localRotation = t.localRotation;
-			if (t.parentTransform != null) SetParent(t.parentTransform, false);
+			Transform p = t.parentTransform;
+			t.SetParent(null, false);
+			SetParent(p, false);
 			foreach (Transform child in t.children.ToArray()) child.SetParent(this, false);
 		}
 
