@@ -163,7 +163,7 @@ public static class Scenes
 		menu.ad_life_dialogue = store.ad_life_dialogue = Obj("ad_life_dialogue", canvas, false);
 		Fill(menu);
 
-		store.players = Objs("StorePlane", Planes, menu.store_obj.transform, false);
+		store.players = Enumerable.Range(0, Planes).Select(i => Obj("StorePlane" + i, menu.store_obj.transform, false)).ToArray();
 		store.Accessories_slider = Comps<Slider>("Accessories_slider", 4, menu.store_obj.transform).Select(s => s.gameObject).ToArray();
 		store.Accessories_percent = Comps<Text>("Accessories_percent", 4, menu.store_obj.transform).Select(s => s.gameObject).ToArray();
 		store.level_Accessories_percent = Comps<Text>("level_Accessories_percent", 4, menu.levelsDialogue.transform).Select(s => s.gameObject).ToArray();
