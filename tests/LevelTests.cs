@@ -231,4 +231,26 @@ public class LevelTests
 		Assert.Null(Game.Obj("segull"));
 		game.NoErrors();
 	}
+
+	[Fact]
+	public void RingsFallingBuildingsAndSnowAnswerThePlane()
+	{
+		Game game = Game.InLevel(2);
+		game.Do("exit Plane0 Ring");
+		Assert.False(Game.Obj("RingMissionPanel").activeSelf);
+		game.Do("enter Plane0 RingMissZone");
+		Assert.True(Game.Obj("RingMissedDialogue").activeSelf);
+
+		game = Game.InLevel(5);
+		game.Do("exit Plane0 BuildingTrigger1", "exit Plane0 BuildingTrigger3");
+		Assert.True(Game.Get<Animator>("Building2").enabled);
+		Assert.True(Game.Get<Animator>("Building3").enabled);
+		Assert.False(Game.Get<Animator>("Building4").enabled);
+
+		game = Game.InLevel(6);
+		Assert.False(Game.Obj("Snow").activeSelf);
+		game.Do("enter Plane0 SnowZone");
+		Assert.True(Game.Obj("Snow").activeSelf);
+		game.NoErrors();
+	}
 }
