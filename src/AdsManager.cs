@@ -214,10 +214,8 @@ public class AdsManager {
 	void GiveReward () {
 		if (Menu_Manager.is_videoForlevel) {
 			PlayerPrefs.SetInt ("level_Unlocked", PlayerPrefs.GetInt ("level_Unlocked") + 1);
-			if (Menu_Manager.instance != null) {
-				Menu_Manager.instance.level_unlocked_refresh ();
-				Menu_Manager.instance.close_videoPanel ();
-			}
+			Menu_Manager.instance.level_unlocked_refresh ();
+			Menu_Manager.instance.close_videoPanel ();
 		} else if (Game_Manager.instance != null && !Game_Manager.ad_bonus_health) {
 			Game_Manager.instance.Reward ();
 		} else if (Store_Manager.instance != null) {
