@@ -11,7 +11,6 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool useGravity = true;
-		public bool isKinematic;
 		public float mass = 1f;
 		public bool freezeRotation;
 		public RigidbodyConstraints constraints;
@@ -20,7 +19,7 @@ namespace UnityEngine
 
 		internal void Move(float dt)
 		{
-			if (isKinematic || constraints == RigidbodyConstraints.FreezeAll) return;
+			if (constraints == RigidbodyConstraints.FreezeAll) return;
 			if (useGravity) velocity += new Vector3(0, -9.81f, 0) * dt;
 			transform.position += velocity * dt;
 		}
@@ -44,7 +43,6 @@ namespace UnityEngine
 	{
 		public Collider collider { get; internal set; }
 		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	public struct RaycastHit
@@ -84,10 +82,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Camera : Behaviour
-	{
-		public float fieldOfView = 60f;
-	}
+	public class Camera : Behaviour { }
 
 	public class Material
 	{
@@ -172,7 +167,7 @@ namespace UnityEngine
 
 	public class Texture : Object
 	{
-		public int width = 64, height = 64;
+		public int height = 64;
 	}
 
 	public class Texture2D : Texture { }
@@ -213,7 +208,6 @@ namespace UnityEngine
 		}
 
 		public void Pause() { paused = true; }
-		public void Stop() { playing = paused = false; }
 
 		public void PlayOneShot(AudioClip oneShot, float volumeScale = 1f)
 		{

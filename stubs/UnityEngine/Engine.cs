@@ -12,7 +12,7 @@ namespace UnityEngine
 	internal static class Engine
 	{
 		internal class Invocation { public string method; public float due, repeat; }
-		internal class Routine { public IEnumerator body; public int frame; public float until; public AsyncOperation op; }
+		internal class Routine { public IEnumerator body; public int frame; public float until; }
 		class Scene { public string name; public Action build; }
 
 		internal static List<GameObject> objects = new List<GameObject>();
@@ -100,7 +100,7 @@ namespace UnityEngine
 				if (!mb.destroyed) RunInvokes(mb);
 			foreach (MonoBehaviour mb in all)
 				foreach (Routine r in mb.routines.ToArray())
-					if (!mb.destroyed && mb.routines.Contains(r) && frame >= r.frame && Time.time >= r.until && (r.op == null || r.op.isDone))
+					if (!mb.destroyed && mb.routines.Contains(r) && frame >= r.frame && Time.time >= r.until)
 						Resume(mb, r);
 			Each(all, "LateUpdate");
 			Each(all, "OnGUI");
@@ -173,7 +173,6 @@ namespace UnityEngine
 			object y = r.body.Current;
 			r.frame = frame + 1;
 			r.until = float.MinValue;
-			r.op = y as AsyncOperation;
 			if (y is WaitForSeconds) r.until = Time.time + ((WaitForSeconds)y).seconds;
 		}
 

@@ -62,7 +62,6 @@ namespace UnityEngine
 		internal bool active = true;
 		internal bool keep;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
@@ -215,9 +214,6 @@ namespace UnityEngine
 		{
 			invokes.Add(new Engine.Invocation { method = methodName, due = Time.time + time, repeat = repeatRate });
 		}
-		public void CancelInvoke() { invokes.Clear(); }
-		public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
-		public bool IsInvoking(string methodName) { return invokes.Any(i => i.method == methodName); }
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{

@@ -26,7 +26,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, Space = 32 }
+	public enum KeyCode { None = 0, Escape = 27 }
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
@@ -44,7 +44,6 @@ namespace UnityEngine
 
 		public static Vector3 acceleration { get; internal set; }
 		public static Touch[] touches { get { return frameTouches.ToArray(); } }
-		public static int touchCount { get { return frameTouches.Count; } }
 
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 
@@ -79,7 +78,6 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { prefs[key] = value; }
 		public static string GetString(string key, string defaultValue = "") { object v; return prefs.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static bool HasKey(string key) { return prefs.ContainsKey(key); }
-		public static void DeleteKey(string key) { prefs.Remove(key); }
 		public static void DeleteAll() { prefs.Clear(); }
 		public static void Save() { }
 	}

@@ -18,7 +18,6 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
 
 		public void SetParent(Transform p, bool worldPositionStays = true)
 		{

@@ -2,10 +2,7 @@
 // (UnityEngine.EventSystems) and the scene manager's namespace (UnityEngine.SceneManagement).
 namespace UnityEngine.UI
 {
-	public class Graphic : Behaviour
-	{
-		public Color color = Color.white;
-	}
+	public class Graphic : Behaviour { }
 
 	public class Text : Graphic
 	{
