@@ -94,8 +94,6 @@ namespace UnityEngine
 					Call(mb, "Start", null, false);
 				}
 			Each(all, "Update");
-			foreach (Rigidbody body in objects.SelectMany(g => g.components.OfType<Rigidbody>()).ToArray())
-				if (body.gameObject.activeInHierarchy) body.Move(Time.deltaTime);
 			foreach (MonoBehaviour mb in all)
 				if (!mb.destroyed) RunInvokes(mb);
 			foreach (MonoBehaviour mb in all)
@@ -106,6 +104,7 @@ namespace UnityEngine
 			Each(all, "OnGUI");
 			foreach (Component c in objects.SelectMany(g => g.components).ToArray())
 			{
+				if (c is Rigidbody && c.gameObject.activeInHierarchy) ((Rigidbody)c).Move(Time.deltaTime);
 				if (c is AudioSource) ((AudioSource)c).Advance(Time.deltaTime);
 				if (c is Animation) ((Animation)c).Advance(Time.deltaTime);
 			}
