@@ -91,7 +91,7 @@ namespace UnityEngine
 				if (!mb.destroyed && !mb.started && mb.isActiveAndEnabled)
 				{
 					mb.started = true;
-					Call(mb, "Start", null, false);
+					Call(mb, "Start");
 				}
 			Each(all, "Update");
 			foreach (MonoBehaviour mb in all)
@@ -148,7 +148,7 @@ namespace UnityEngine
 		static void Each(MonoBehaviour[] all, string message)
 		{
 			foreach (MonoBehaviour mb in all)
-				if (!mb.destroyed && mb.started && mb.isActiveAndEnabled) Call(mb, message, null, false);
+				if (!mb.destroyed && mb.started && mb.isActiveAndEnabled) Call(mb, message);
 		}
 
 		static void RunInvokes(MonoBehaviour mb)
@@ -158,7 +158,7 @@ namespace UnityEngine
 				if (mb.destroyed || !mb.invokes.Contains(i) || Time.time < i.due) continue;
 				if (i.repeat > 0) i.due += i.repeat;
 				else mb.invokes.Remove(i);
-				if (!Call(mb, i.method, null, false))
+				if (!Call(mb, i.method))
 					Debug.LogError("Trying to Invoke method: " + mb.GetType().Name + "." + i.method + " couldn't be called.");
 			}
 		}
@@ -188,7 +188,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a script's message by name, with value as its one argument if it takes one.</summary>
-		internal static bool Call(Component c, string name, object value, bool message)
+		internal static bool Call(Component c, string name, object value = null)
 		{
 			MethodInfo m = FindMethod(c.GetType(), name);
 			if (m == null) return false;
@@ -219,12 +219,12 @@ namespace UnityEngine
 			if (!mb.awoken)
 			{
 				mb.awoken = true;
-				Call(mb, "Awake", null, false);
+				Call(mb, "Awake");
 			}
 			if (mb.enabled && !mb.on && mb.gameObject.activeInHierarchy)
 			{
 				mb.on = true;
-				Call(mb, "OnEnable", null, false);
+				Call(mb, "OnEnable");
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace UnityEngine
 			mb.routines.Clear();
 			if (!mb.on) return;
 			mb.on = false;
-			Call(mb, "OnDisable", null, false);
+			Call(mb, "OnDisable");
 		}
 
 		internal static void Deactivate(GameObject go)

@@ -117,7 +117,7 @@ namespace UnityEngine
 		{
 			bool received = false;
 			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour && Engine.Call(c, methodName, value, true)) received = true;
+				if (c is MonoBehaviour && Engine.Call(c, methodName, value)) received = true;
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
@@ -195,7 +195,7 @@ namespace UnityEngine
 				MonoBehaviour mb = this as MonoBehaviour;
 				if (mb == null || !mb.awoken || !owner.activeInHierarchy || mb.on == value) return;
 				mb.on = value;
-				Engine.Call(mb, value ? "OnEnable" : "OnDisable", null, false);
+				Engine.Call(mb, value ? "OnEnable" : "OnDisable");
 			}
 		}
 		public bool isActiveAndEnabled { get { return isEnabled && owner.activeInHierarchy; } }
