@@ -335,10 +335,12 @@ public static class Scenes
 		game.stars_on_Complete = Objs("star", 3, canvas, false);
 		game.fuel = Objs("fuel", 11, canvas);
 		game.fuel_audio = Source("fuel_audio", canvas, true);
+		game.fuel_audio.Play();
 		game.squareCheckPoint = Obj("squareCheckPoint", scenery);
 		game.squareCheckPoint.transform.position = new Vector3(0, 20, 200);
 		Fill(game);
 		Off(game.Alert, game.alert_fuel, game.fuel_Counter_bg, game.fuel_end_text, game.Wrong_Landing, game.hand, game.AnimatedRoundArrow);
+		game.fuel_Counter_bg.AddComponent<disable_this>();
 
 		plane_activator activator = Add<plane_activator>("plane_activator");
 		activator.players = planes;

@@ -34,6 +34,7 @@ public class collisionDetect : MonoBehaviour {
 
 		Invoke ("setActive", 1.1f);
 		environment_collision = false;
+		isWaterDetected = false;
 	}
 
 

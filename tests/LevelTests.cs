@@ -108,6 +108,10 @@ public class LevelTests
 		Assert.True(collisionDetect.isWaterDetected);
 		Assert.True(Game.Obj("failedDialogue").activeSelf);
 		Assert.NotNull(Game.Obj("waterImpact(Clone)"));
+
+		game.Do("click Game_Manager onRestartClick", "wait 3", "move Plane0 3500 2 0", "wait 30");
+		Assert.True(Game.Obj("failedDialogue").activeSelf);
+		Assert.False(Game.Obj("Wrong_Landing").activeSelf);
 		game.NoErrors();
 	}
 
@@ -119,7 +123,7 @@ public class LevelTests
 		Assert.False(Game.Obj("alert_fuel").activeSelf);
 		game.Do("wait 4");
 		Assert.True(Game.Obj("alert_fuel").activeSelf);
-		Assert.False(Game.Get<AudioSource>("fuel_audio").mute);
+		Assert.Contains("audio fuel_audio_clip playing\n", game.Do("show fuel_audio"));
 		float z = Plane.position.z;
 		game.Do("wait 1");
 		Assert.Equal(z, Plane.position.z);
@@ -128,6 +132,12 @@ public class LevelTests
 		Assert.False(Game.Obj("alert_fuel").activeSelf);
 		Assert.True(Game.Obj("fuel_Counter_bg").activeSelf);
 		Assert.True(Plane.position.z > z);
+		game.Do("wait 2", "key Escape");
+		Assert.False(Game.Obj("fuel_Counter_bg").activeSelf);
+		Assert.True(Game.Obj("pauseDialogue").activeSelf);
+		game.Do("key Escape", "wait 16");
+		Assert.False(Game.Obj("pauseDialogue").activeSelf);
+		Assert.True(Game.Get<Camera>("FallCamera0").enabled);
 		game.NoErrors();
 	}
 
