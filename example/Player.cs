@@ -47,7 +47,7 @@ public class Player
 			{
 			case "wait": Engine.Run(Number(w[1])); return;
 			case "key": Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); break;
-			case "click": Find(w[1]).SendMessage(w[2], w.Length > 3 ? Value(w[3]) : null); break;
+			case "click": Find(w[1]).SendMessage(w[2], w.Length > 3 ? Value(string.Join(" ", w.Skip(3))) : null); break;
 			case "slide": Find(w[1]).GetComponent<UnityEngine.UI.Slider>().value = Number(w[2]); break;
 			case "touch":
 				Input.AddTouch(new Touch { phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), w[1], true), position = new Vector2(Number(w[2]), Number(w[3])) });
@@ -65,7 +65,7 @@ public class Player
 			case "exit": Contact(w[1], w[2], "OnTriggerExit", false); break;
 			case "hit": Contact(w[1], w[2], "OnCollisionEnter", true); break;
 			case "move": Find(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), Number(w[4])); break;
-			case "show": Console.WriteLine(Show(Find(w[1]))); return;
+			case "show": Console.WriteLine(Show(Find(string.Join(" ", w.Skip(1))))); return;
 			default: Console.WriteLine("unknown command: " + w[0]); return;
 			}
 			Engine.Step(Frame);
@@ -119,7 +119,7 @@ public class Player
 		{
 			if (c is UnityEngine.UI.Text) s += ", text \"" + ((UnityEngine.UI.Text)c).text + "\"";
 			else if (c is UnityEngine.UI.Slider) s += ", value " + ((UnityEngine.UI.Slider)c).value.ToString("0.00", CultureInfo.InvariantCulture);
-			else if (c is AudioSource) s += ", audio " + (((AudioSource)c).isPlaying ? "playing" : "stopped") + (((AudioSource)c).mute ? " muted" : "");
+			else if (c is AudioSource a) s += ", audio " + (a.clip != null ? a.clip.name : "none") + (a.isPlaying ? " playing" : " stopped") + (a.mute ? " muted" : "");
 			else if (c is Behaviour && !(c is MonoBehaviour)) s += ", " + c.GetType().Name + (((Behaviour)c).enabled ? " on" : " off");
 			else if (c is Renderer) s += ", " + c.GetType().Name + (((Renderer)c).enabled ? " on" : " off") + " " + ((Renderer)c).material.color;
 		}

@@ -179,7 +179,7 @@ public class LevelTests
 	public void BackToTitleOpensTheMenu()
 	{
 		Game game = new Game();
-		Engine.Load(8);
+		Assert.Contains("[scene] Tutorial", game.Do("wait 8", "click SliderMgr enableSlider 8", "wait 8"));
 		Assert.Contains("[scene] Menu", game.Do("click Tutorial BackToTitle"));
 		Assert.Equal("Menu", Application.loadedLevelName);
 	}

@@ -14,12 +14,10 @@ public class SoundTests
 
 	static bool Playing(string name) { return Game.Get<AudioSource>(name).isPlaying; }
 
-	/// <summary>The clip of the one-shot a menu click leaves, or null when none sounds.</summary>
+	/// <summary>What the player shows of the one-shot a menu click leaves.</summary>
 	static string Click(Game game)
 	{
-		game.Do("wait 2", "click Main_Menu share");
-		GameObject shot = Game.Obj("One shot audio");
-		return shot == null ? null : shot.GetComponent<AudioSource>().clip.name;
+		return game.Do("wait 2", "click Main_Menu share", "show One shot audio");
 	}
 
 	[Fact]
@@ -39,9 +37,9 @@ public class SoundTests
 	{
 		Game game = Menu();
 		Text label = Game.Get<Text>("DebugLabel");
-		game.Do("click DebugLabel SetMessage hello", "click DebugLabel SetMessage world");
-		Assert.Equal("\nhello\nworld", label.text);
-		game.Do("click DebugLabel SetMessage " + new string('x', 287));
+		game.Do("click DebugLabel SetMessage hello there", "click DebugLabel SetMessage world");
+		Assert.Equal("\nhello there\nworld", label.text);
+		game.Do("click DebugLabel SetMessage " + new string('x', 281));
 		Assert.Equal(300, label.text.Length);
 		game.Do("click DebugLabel SetMessage a");
 		Assert.EndsWith("x\na", label.text);
@@ -74,14 +72,14 @@ public class SoundTests
 	public void EffectsSwitchPausesFlightLoopsAndSilencesClicks()
 	{
 		Game game = Menu();
-		Assert.Equal("buttonClickSound", Click(game));
+		Assert.Contains("audio buttonClickSound playing", Click(game));
 		game.Do("click Main_Menu MenuSound_click false");
 		Assert.False(Playing("PlaneSound") || Playing("FlySound"));
 		Assert.Equal(0, PlayerPrefs.GetInt("SFX"));
-		Assert.Null(Click(game));
+		Assert.Contains("no object named One shot audio", Click(game));
 		game.Do("click Main_Menu MenuSound_click true");
 		Assert.True(Playing("PlaneSound") && Playing("FlySound"));
-		Assert.Equal("buttonClickSound", Click(game));
+		Assert.Contains("audio buttonClickSound playing", Click(game));
 		game.NoErrors();
 	}
 }
