@@ -209,7 +209,7 @@ public class AdsManager {
 
 	/// <summary>
 	/// A level unlock when the menu's video panel asked, else fuel when a running level asked for
-	/// its bonus, else coins or a life in the store.
+	/// its bonus, else the level's bonus cash, else coins or a life in the store.
 	/// </summary>
 	void GiveReward () {
 		if (Menu_Manager.is_videoForlevel) {
@@ -218,6 +218,8 @@ public class AdsManager {
 			Menu_Manager.instance.close_videoPanel ();
 		} else if (Game_Manager.instance != null && !Game_Manager.ad_bonus_health) {
 			Game_Manager.instance.Reward ();
+		} else if (Game_Manager.instance != null) {
+			Game_Manager.instance.bonus_health_granted ();
 		} else if (Store_Manager.instance != null) {
 			if (Store_Manager.coin_reward)
 				Store_Manager.instance.Update_Cash (Store_Manager.CoinBundle1_amount);

@@ -478,7 +478,6 @@ public class Game_Manager : MonoBehaviour {
 	{	
 		ad_bonus_health=true;
 		button_click_sound();
-		bonus_health_granted();
 		StartCoroutine("loadingVideo_text");
 		AdsManager.Instance.showRewardedUnity();
 	}
@@ -672,7 +671,7 @@ if (isComplete && !isFailed && !isPause && isCompleteOnce){
 				current_score +=1000;
 				stars_on_Complete[0].SetActive(true);
 				Invoke("mission_complete_Reward",0.1f);
-				lifeCash.text = "0";
+				lifeCash.text = "6000";
 				add_health_val += 6000;
 				break;
 			
@@ -681,7 +680,7 @@ if (isComplete && !isFailed && !isPause && isCompleteOnce){
 				stars_on_Complete[0].SetActive(true);
 				Invoke("mission_complete_Reward",0.1f);
 				add_health_val += 12000;
-				lifeCash.text = "6000";
+				lifeCash.text = "12000";
 				break;
 				
 				case 2:
@@ -691,7 +690,7 @@ if (isComplete && !isFailed && !isPause && isCompleteOnce){
 				Invoke("mission_complete_Reward",0.1f);
 				Invoke("mission_complete_Reward",0.4f);
 				add_health_val += 12000;
-				lifeCash.text = "6000";
+				lifeCash.text = "12000";
 				break;
 				
 				case 3:
@@ -701,11 +700,12 @@ if (isComplete && !isFailed && !isPause && isCompleteOnce){
 				Invoke("mission_complete_Reward",0.1f);
 				Invoke("mission_complete_Reward",0.4f);
 				add_health_val += 12000;
-				lifeCash.text = "6000";
+				lifeCash.text = "12000";
 				break;
 				
 				
 				case 4:
+				case 5:
 				current_score +=5000;
 				stars_on_Complete[0].SetActive(true);
 				stars_on_Complete[1].SetActive(true);

@@ -432,6 +432,7 @@ public class HeliController : MonoBehaviour
 				
 			
 				counter_val.enabled = false;
+				boundry_alarming = 0f;
 				
 			}
 		}
@@ -503,7 +504,7 @@ public class HeliController : MonoBehaviour
 	void exceedLimit ()
 	{
 		
-		boundry_alarming += Time.deltaTime;
+		boundry_alarming += 0.1f;
 		if (boundry_alarming > 5f) {
 			counter_val.text = "Mission Failed ";
 			Game_Manager.isFailed = true;
@@ -557,7 +558,7 @@ public class HeliController : MonoBehaviour
 	{
 		displayV = speed * 280;
 		spText.text = ((displayV / 1.5f).ToString ("000"));
-		uiNeedle.transform.eulerAngles = new Vector3 (uiNeedle.transform.rotation.x, uiNeedle.transform.rotation.y, (-displayV / 2f) + 108);
+		uiNeedle.transform.eulerAngles = new Vector3 (uiNeedle.transform.eulerAngles.x, uiNeedle.transform.eulerAngles.y, (-displayV / 2f) + 108);
 
 	}
 

@@ -96,14 +96,15 @@ public class PlaySound : MonoBehaviour {
 		// Music follows the background flag, not the effects flag.
 		if (MyAudioSettings.background == 1) {
 			for (int i=0; i<awakeAudioSources.Length; i++) {
-				// Unassigned slots are skipped when starting playback.
+				// Unassigned slots are skipped, when starting playback and when pausing.
 				if(awakeAudioSources[i]){
 					awakeAudioSources [i].Play ();
 				}
 			}
 		} else {
 			for (int i=0; i<awakeAudioSources.Length; i++) {
-				awakeAudioSources [i].Pause ();			
+				if(awakeAudioSources[i])
+					awakeAudioSources [i].Pause ();			
 			}	
 		}
 	}
@@ -118,7 +119,8 @@ public class PlaySound : MonoBehaviour {
 			}
 		} else {
 			for (int i=0; i<PlaneAudioSources.Length; i++) {
-				PlaneAudioSources [i].Pause ();			
+				if(PlaneAudioSources[i])
+					PlaneAudioSources [i].Pause ();			
 			}	
 		}
 
@@ -133,7 +135,8 @@ public class PlaySound : MonoBehaviour {
 			}			
 		} else {
 			for (int i=0; i<FlyAudioSources.Length; i++) {
-				FlyAudioSources [i].Pause ();			
+				if(FlyAudioSources[i])
+					FlyAudioSources [i].Pause ();			
 			}			
 		}
 	}
@@ -144,10 +147,12 @@ public class PlaySound : MonoBehaviour {
 	/// </summary>
 	public void flySound_Pause(){
 		for (int i=0; i<FlyAudioSources.Length; i++) {			
-			FlyAudioSources [i].Pause ();
+			if(FlyAudioSources[i])
+				FlyAudioSources [i].Pause ();
 		}
 		for (int i=0; i<PlaneAudioSources.Length; i++) {			
-			PlaneAudioSources [i].Pause ();
+			if(PlaneAudioSources[i])
+				PlaneAudioSources [i].Pause ();
 		}
 	}
 
@@ -158,7 +163,8 @@ public class PlaySound : MonoBehaviour {
 	/// </summary>
 	public void PauseBgMusic(){	
 		for (int i=0; i<awakeAudioSources.Length; i++) {
-			awakeAudioSources [i].Pause ();			
+			if(awakeAudioSources[i])
+				awakeAudioSources [i].Pause ();			
 		}			
 	}
 	/// <summary>

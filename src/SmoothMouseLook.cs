@@ -56,9 +56,9 @@ public class SmoothMouseLook : MonoBehaviour
     public Transform Look_At;
     /// <summary>
     /// Touch area: starts 22% up the screen, spans the full width, and is 0.55 of the screen width
-    /// tall; it is sized once, from the screen size at creation.
+    /// tall; it is sized once, from the screen size at Start.
     /// </summary>
-    private Rect recTpos = new Rect(0f, Screen.height * 0.22f, Screen.width * 1f, Screen.width * 0.55f);
+    private Rect recTpos;
     /// <summary>
     /// -1 means no finger is being tracked.
     /// </summary>
@@ -84,6 +84,7 @@ public class SmoothMouseLook : MonoBehaviour
         originalRotation = myTransform.localRotation;
         originalPosition = myTransform.localPosition;
         sensitivityAmt = sensitivity;
+        recTpos = new Rect(0f, Screen.height * 0.22f, Screen.width * 1f, Screen.width * 0.55f);
     }
 
     void Update()

@@ -48,6 +48,7 @@ public class SplashManager : MonoBehaviour
 	{
 		// Register Loadnext level done and destroy this GameObject
 		if (loading != null && loading.isDone) {
+			Time.timeScale = 1f;
 			DestroyImmediate (gameObject);
 		}
 	}

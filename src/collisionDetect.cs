@@ -5,7 +5,7 @@
  * pushes the plane once, spawns an effect just above it and hides its shadow. The static flags
  * environment_collision and isWaterDetected tell other scripts which kind of crash happened. A
  * land crash also makes the plane's box collider solid and freezes the body 0.6 s later, while a
- * water crash disables the camera helper's colliders. planeRgb is only fetched 1.1 s after Start.
+ * water crash disables the camera helper's colliders. planeRgb is fetched at Start.
  */
 using UnityEngine;
 
@@ -32,7 +32,7 @@ public class collisionDetect : MonoBehaviour {
 	void Start () 
 	{
 
-		Invoke ("setActive", 1.1f);
+		setActive ();
 		environment_collision = false;
 		isWaterDetected = false;
 	}

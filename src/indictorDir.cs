@@ -27,7 +27,7 @@ public class indictorDir : MonoBehaviour {
 		foreach (Transform targets in targets)
 		{
 			angleVal = Vector3.Angle(player, targets.transform.forward);
-			transform.eulerAngles = new Vector3(transform.rotation.x, transform.rotation.y, angleVal-90.0f);
+			transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, angleVal-90.0f);
 		}
 
 

@@ -54,27 +54,27 @@ public class rotate_cam : MonoBehaviour {
 
 			if (touch.phase == TouchPhase.Ended) 
 			{
-				// posF minus posL is positive when the finger moved left. From 500 to 380 gives
-				// 120, which turns left. A tap, or any move of less than 80 px to the right, gives
-				// a value above -80 and turns up. From 300 to 450 gives -150, which turns right
-				// only if the finger did not also rise by 80 px or more.
+				// posF minus posL is positive when the finger moved left or down. From 500 to 380
+				// gives 120, which turns left; from 300 to 450 gives -150, which turns right. A
+				// move of 80 px or more up turns up, and down turns down; a tap does nothing.
 				if ((posF.x - posL.x) > 80)
 				{
 					call_left();
 				}
 				
-				else if ((posF.x - posL.x) > -80) 
+				else if ((posF.y - posL.y) < -80) 
 				{
 					call_up();
 				}
 				
-				else if ((posF.y - posL.y) > -80) 
+				else if ((posF.x - posL.x) < -80) 
 				{
 					call_right();		
 				}
 				
 				else if ((posF.y - posL.y) > 80)
 				{
+					call_down();
 				}
 			}
 		}

@@ -38,11 +38,10 @@ public class speedometer : MonoBehaviour
 	void Update()
 	{
 	
-		// Speed in m/s times 2.237 gives mph and times 3.6 gives km/h, and both are then scaled by
-		// this frame's deltaTime. At 50 m/s and 0.02 s, kph is 3.6, the label reads 36.000 and
-		// speedMov is 72.
-		mph = GetComponent<Rigidbody> ().velocity.magnitude * 2.237 * Time.deltaTime;
-		kph = GetComponent<Rigidbody> ().velocity.magnitude * 3.6 * Time.deltaTime;
+		// Speed in m/s times 2.237 gives mph and times 3.6 gives km/h. At 50 m/s kph is 180, the
+		// label reads 1800.000 and speedMov is 3600.
+		mph = GetComponent<Rigidbody> ().velocity.magnitude * 2.237;
+		kph = GetComponent<Rigidbody> ().velocity.magnitude * 3.6;
 		displayV =  (float)kph * 10f;
 		spText.text = displayV.ToString ("0.000") ;
 		speedMov = displayV * 2;

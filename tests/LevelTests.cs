@@ -101,6 +101,7 @@ public class LevelTests
 		Assert.True(Game.Obj("failedDialogue").activeSelf);
 		Assert.True(Game.Obj("Wrong_Landing").activeSelf);
 		Assert.NotNull(Game.Obj("explosionPrefab(Clone)"));
+		Assert.Equal(Game.Get<Rigidbody>("Plane0").velocity.magnitude * 36f, Game.Get<speedometer>("Plane0").displayV, 2);
 
 		game.Do("click Game_Manager onRestartClick", "wait 2", "move Plane0 1500 10 0", "wait 1");
 		Assert.True(rayCast.isWater);
@@ -209,10 +210,13 @@ public class LevelTests
 		game.Do("exit Plane0 box_Trig");
 		Assert.False(Game.Obj("alert_for_route").activeSelf);
 
-		game.Do("move Plane0 4000 2 0", "wait 11");
+		game.Do("move Plane0 4000 2 0", "wait 2.5");
 		Assert.Equal("Mission Will Be Failed In Few Seconds ", Game.Get<Text>("counter_val").text);
+		game.Do("move Plane0 0 2 0", "wait 1", "move Plane0 4000 2 0", "wait 0.5");
+		Assert.True(Game.Get<Text>("counter_val").enabled);
+		game.Do("wait 4");
 		Assert.False(Game_Manager.isFailed);
-		game.Do("wait 15");
+		game.Do("wait 1");
 		Assert.True(Game_Manager.isFailed);
 
 		game = Game.InLevel(4);

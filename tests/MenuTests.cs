@@ -42,6 +42,18 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void SwipingDownTurnsTheCameraDownAndATapDoesNothing()
+	{
+		Game game = new Game();
+		game.Do("wait 8", "touch Began 500 400", "touch Ended 500 400");
+		Animation camera = Game.Get<Animation>("MainCamera");
+		Assert.False(camera.isPlaying);
+		game.Do("touch Began 500 400", "touch Moved 510 200", "touch Ended 510 200");
+		Assert.True(camera.IsPlaying("camera_rot_down"));
+		game.NoErrors();
+	}
+
+	[Fact]
 	public void LockedLevelsCannotStartAndTheBackKeyAsksToQuit()
 	{
 		Game game = new Game();
