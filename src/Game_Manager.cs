@@ -107,7 +107,7 @@ public class Game_Manager : MonoBehaviour {
 		instance = this;
 		player_number = Store_Manager.plane_number;
 		
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
         if (!PlayerPrefs.HasKey("level_played"))
         {
@@ -229,7 +229,7 @@ public class Game_Manager : MonoBehaviour {
 			InvokeRepeating("play_throtle_animation",1.5f,0.2f);
 		}
 		
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		AdsManager.Instance.hideBanner();
 		
@@ -1122,7 +1122,7 @@ if (isComplete && !isFailed && !isPause && isCompleteOnce){
 	void changeFuelImage()
 	{
 		
-		if(throtle_Slider.GetComponent<UnityEngine.UI.Slider>().value>0f && !isConsumeFuel)
+		if(th_Slider.value>0f && !isConsumeFuel)
 		{
 			isConsumeFuel = true;
 		}

@@ -212,7 +212,7 @@ public class HeliController : MonoBehaviour
 
 			if (speed <= 0.1f) {
 				if (transform.position.y > 2.3f) {
-					rig.GetComponent<Rigidbody> ().useGravity = true;
+					rig.useGravity = true;
 					HeliController.isGravity = true;
 
 				
@@ -222,7 +222,7 @@ public class HeliController : MonoBehaviour
 				}
 			}
 			if ((speed <= 0.1) && rayCast.isWater){
-				rig.GetComponent<Rigidbody> ().useGravity = true;
+				rig.useGravity = true;
 				HeliController.isGravity = true;
 				
 				
@@ -336,9 +336,9 @@ public class HeliController : MonoBehaviour
 			islanded_Success = false;
 			PlaySound.instance.PlayLandedSuccessfullySound ();
 			foreach (Camera cam in All_camera) {
-				cam.GetComponent<Camera> ().enabled = false;
+				cam.enabled = false;
 			}
-			missionCompleteCamera.GetComponent<Camera> ().enabled = true;
+			missionCompleteCamera.enabled = true;
 			missionCompleteCamera.transform.parent = null;
 			Invoke ("comp", 1.4f);
 			Debug.Log ("landSafely");
@@ -574,18 +574,18 @@ public class HeliController : MonoBehaviour
 		for (int j = 0; j < All_camera.Length; j++) {
 			if (j == camera_Index) {
 				button_click_sound ();
-				All_camera [j].GetComponent<Camera> ().enabled = true;
+				All_camera [j].enabled = true;
 				if (All_camera [j].gameObject.tag == "MainCamera") {
 					engineAudio.mute = false;
-					plane_fly.GetComponent<AudioSource> ().mute = true;
+					plane_fly.mute = true;
 					
 				} else {
 					engineAudio.mute = true;
-					plane_fly.GetComponent<AudioSource> ().mute = false;
+					plane_fly.mute = false;
 				}	
 				
 			} else
-				All_camera [j].GetComponent<Camera> ().enabled = false;
+				All_camera [j].enabled = false;
 		}
 		
 	}
@@ -700,9 +700,9 @@ public class HeliController : MonoBehaviour
 	void planecontroller_destroy ()
 	{
 		foreach (Camera cam in All_camera) {
-			cam.GetComponent<Camera> ().enabled = false;
+			cam.enabled = false;
 		}
-		mCameraObj.GetComponent<Camera> ().enabled = true;
+		mCameraObj.enabled = true;
 
 	}
 
@@ -728,7 +728,7 @@ public class HeliController : MonoBehaviour
 	public void fuel_end_force()
 	{
 		switch_cam ();
-		rig.GetComponent<Rigidbody> ().useGravity = true;
+		rig.useGravity = true;
 		HeliController.isGravity = true;
 		
 		
@@ -737,9 +737,9 @@ public class HeliController : MonoBehaviour
 	void switch_cam()
 	{
 		foreach (Camera cam in All_camera) {
-			cam.GetComponent<Camera> ().enabled = false;
+			cam.enabled = false;
 		}
-		All_camera [4].GetComponent<Camera> ().enabled = true;
+		All_camera [4].enabled = true;
 
 	}
 

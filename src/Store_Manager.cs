@@ -292,9 +292,7 @@ public class Store_Manager : MonoBehaviour {
         }
 
         if (PlayerPrefs.HasKey("lastTime")) {
-            string Lastime = PlayerPrefs.GetString("lastTime");
-            DateTime last1 = Convert.ToDateTime(Lastime);
-            lastTime = last1;
+            lastTime = Convert.ToDateTime(PlayerPrefs.GetString("lastTime"));
         }
 
         if (health_val >= 10000) {

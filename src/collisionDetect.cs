@@ -94,7 +94,7 @@ public class collisionDetect : MonoBehaviour {
 				Game_Manager.isFailed = true;
 				PlayerPrefs.SetInt("Failed",1);
 				isWaterDetected = true;
-				planeRgb.GetComponent<Rigidbody>().useGravity = true;
+				planeRgb.useGravity = true;
 				applyForce(5000);
 				Instantiate (waterImpact, planeObj.transform.position + new Vector3(0f,0.3f,0f), transform.rotation);
 				plane_Shadow.SetActive(false);
@@ -126,7 +126,7 @@ public class collisionDetect : MonoBehaviour {
 	void getColliders ()
 	{
 		
-		BoxCollider[] planeColliders = cameraHelper.GetComponents<BoxCollider>() as BoxCollider[];
+		BoxCollider[] planeColliders = cameraHelper.GetComponents<BoxCollider>();
 		
 		foreach (BoxCollider bCollider in planeColliders)
 		{

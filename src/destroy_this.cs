@@ -31,7 +31,7 @@ public class destroy_this : MonoBehaviour {
 			// seconds before destruction from being counted twice.
 			play_once = false;
 
-			GameObject part = Instantiate(particle, col.transform.position, Quaternion.identity) as GameObject;
+			Instantiate(particle, col.transform.position, Quaternion.identity);
 			Invoke("destroy_this_obj",0.3f);
 
 			Follow_Checkpoints.Chk_instance.activate_checkpoint(this_number);

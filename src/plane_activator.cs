@@ -60,7 +60,7 @@ public class plane_activator : MonoBehaviour {
         if (isTime_Based)
         {
             score_Text = Score.GetComponent<Text>();
-            Score.GetComponent<Text>().fontSize = 30;
+            score_Text.fontSize = 30;
             score_Text.text = "Time Left : ";
         }
         else
@@ -114,10 +114,10 @@ public class plane_activator : MonoBehaviour {
     /// </summary>
     public void landing_DownGear()
     {
-        ((Component)players[Store_Manager.plane_number].transform).BroadcastMessage("landingDownGear", SendMessageOptions.DontRequireReceiver); 
+        players[Store_Manager.plane_number].transform.BroadcastMessage("landingDownGear", SendMessageOptions.DontRequireReceiver); 
     }
     public void switch_camera()
     {
-        ((Component)players[Store_Manager.plane_number].transform).BroadcastMessage("switchCamera", SendMessageOptions.DontRequireReceiver);
+        players[Store_Manager.plane_number].transform.BroadcastMessage("switchCamera", SendMessageOptions.DontRequireReceiver);
     }
 }

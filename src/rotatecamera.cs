@@ -8,7 +8,6 @@ public class rotatecamera : MonoBehaviour {
 
 	public GameObject Camera1;
 	public GameObject CameraMain;
-	Quaternion MainRotation;
 
 	// Use this for initialization
 	void Start () {
@@ -18,7 +17,6 @@ public class rotatecamera : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		MainRotation = CameraMain.transform.rotation;
-		Camera1.transform.rotation = MainRotation;
+		Camera1.transform.rotation = CameraMain.transform.rotation;
 	}
 }
