@@ -90,8 +90,6 @@ public class Menu_Manager : MonoBehaviour
 
     private string[] obj_text;
 
-    private string[] empty_array;
-
     public Text[] mission;
 
     public float letterPause = 0.2f;
@@ -659,8 +657,6 @@ public class Menu_Manager : MonoBehaviour
 
         level_selection_pannel();
 
-        obj_text = empty_array;
-
         obj_text = all_objective_text;
 
         StopAllCoroutines();
@@ -687,8 +683,6 @@ public class Menu_Manager : MonoBehaviour
         level_Number_Text.text = level_number + String.Empty;
 
         level_selection_pannel();
-
-        obj_text = empty_array;
 
         obj_text = all_objective_text;
 
@@ -726,8 +720,6 @@ public class Menu_Manager : MonoBehaviour
         level_number = 3;
         level_Number_Text.text = level_number + String.Empty;
         level_selection_pannel();
-
-        obj_text = empty_array;
 
         obj_text = all_objective_text;
 
@@ -767,8 +759,6 @@ public class Menu_Manager : MonoBehaviour
         level_Number_Text.text = level_number + String.Empty;
         level_selection_pannel();
 
-        obj_text = empty_array;
-
         obj_text = all_objective_text;
 
         StopAllCoroutines();
@@ -802,8 +792,6 @@ public class Menu_Manager : MonoBehaviour
         level_number = 5;
         level_Number_Text.text = level_number + String.Empty;
         level_selection_pannel();
-
-        obj_text = empty_array;
 
         obj_text = all_objective_text;
 
@@ -839,8 +827,6 @@ public class Menu_Manager : MonoBehaviour
         level_number = 6;
         level_Number_Text.text = level_number + String.Empty;
         level_selection_pannel();
-
-        obj_text = empty_array;
 
         obj_text = all_objective_text;
 
