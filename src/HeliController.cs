@@ -15,7 +15,7 @@ public class HeliController : MonoBehaviour
 	public bool isPlane_Max;
 	public static bool isPlane_hitted;
 	public int transform_y_val = 150;
-	int isPlane_Exspeed = 5;
+	int speedFactor = 5;
 	public int gear_hide_height = 30;
 	float clippingVal = 0;
 	Vector3 rot;
@@ -58,7 +58,7 @@ public class HeliController : MonoBehaviour
 	float boundry_alarming = 0f;
 	public Text counter_val;
 	public Transform angleMeter;
-	RectTransform angleVal;
+	RectTransform angleMeterRt;
 	bool mov_status = false;
 
 	public Animation anim_Gear_btn, anim_Brake_btn;
@@ -134,7 +134,7 @@ public class HeliController : MonoBehaviour
 		Application.targetFrameRate = 60;
 	
 		if (isPlane_Max == false) {
-			isPlane_Exspeed = 1;
+			speedFactor = 1;
 		}
 		counter_val.enabled = false;
 		isBoost = false;
@@ -145,7 +145,7 @@ public class HeliController : MonoBehaviour
 		spText = speedText.GetComponent<Text> ();
 		Invoke ("startSound", 0.3f);
 		PlayerPrefs.SetInt ("Failed", 0);
-		angleVal = angleMeter.GetComponent<RectTransform> ();
+		angleMeterRt = angleMeter.GetComponent<RectTransform> ();
 		mov_status = false;
 		Invoke ("fly_set_false", 1f);
 		
@@ -216,7 +216,7 @@ public class HeliController : MonoBehaviour
 					HeliController.isGravity = true;
 
 				
-					transform.Translate (Vector3.forward * 1.5f * isPlane_Exspeed * Time.deltaTime * 2f);
+					transform.Translate (Vector3.forward * 1.5f * speedFactor * Time.deltaTime * 2f);
 					rot.x = Mathf.LerpAngle (rot.x, (1.2f * (bend_yAxis + 5)), Time.deltaTime * 2);
 					switch_cam ();
 				}
@@ -226,7 +226,7 @@ public class HeliController : MonoBehaviour
 				HeliController.isGravity = true;
 				
 				
-				transform.Translate (Vector3.forward * 2 * isPlane_Exspeed * Time.deltaTime * 10);
+				transform.Translate (Vector3.forward * 2 * speedFactor * Time.deltaTime * 10);
 				rot.x = Mathf.LerpAngle (rot.x, (1.2f * (bend_yAxis + 5)), Time.deltaTime * 2);
 			}
 
@@ -234,13 +234,13 @@ public class HeliController : MonoBehaviour
 			
 			if (speed < 0.3f) {
 				rot.x = Mathf.LerpAngle (rot.x, joyPos.y * bend_yAxis, Time.deltaTime);
-					transform.Translate (Vector3.forward * speed * isPlane_Exspeed * Time.deltaTime * 10);
+					transform.Translate (Vector3.forward * speed * speedFactor * Time.deltaTime * 10);
 					if (air_particles.activeInHierarchy) {
 						air_particles.SetActive (false);
 					}
 			} else {
 				rot.x = Mathf.LerpAngle (rot.x, joyPos.y * (bend_yAxis + 5), Time.deltaTime);
-				transform.Translate (Vector3.forward * speed * isPlane_Exspeed * Time.deltaTime * 10);
+				transform.Translate (Vector3.forward * speed * speedFactor * Time.deltaTime * 10);
 					if (heightVal > particles_activation_height - air_activation) {
 						if (!air_particles.activeInHierarchy) {
 							air_particles.SetActive (true);
@@ -265,8 +265,8 @@ public class HeliController : MonoBehaviour
 			}
 			
 
-			angleVal.localPosition = new Vector3 (angleVal.localPosition.x, aircraft_obj.transform.localRotation.x * 250, angleVal.localPosition.z);
-			angleVal.localEulerAngles = new Vector3 (0, 0, rot.z);
+			angleMeterRt.localPosition = new Vector3 (angleMeterRt.localPosition.x, aircraft_obj.transform.localRotation.x * 250, angleMeterRt.localPosition.z);
+			angleMeterRt.localEulerAngles = new Vector3 (0, 0, rot.z);
 			transform.localEulerAngles = rot;
 		
 			if (transform.position.y <= 2f && !isGravity) {
@@ -329,10 +329,10 @@ public class HeliController : MonoBehaviour
 
 
 
-	void OnTriggerStay (Collider oth)
+	void OnTriggerStay (Collider other)
 	{
 
-		if ((oth.gameObject.tag == "landstay") && (speed <= 0.1f) && islanded_Success) {
+		if ((other.gameObject.tag == "landstay") && (speed <= 0.1f) && islanded_Success) {
 			islanded_Success = false;
 			PlaySound.instance.PlayLandedSuccessfullySound ();
 			foreach (Camera cam in All_camera) {
@@ -343,7 +343,7 @@ public class HeliController : MonoBehaviour
 			Invoke ("comp", 1.4f);
 			Debug.Log ("landSafely");
 		}
-		if (oth.gameObject.tag == "box_Trig") {
+		if (other.gameObject.tag == "box_Trig") {
 			counter_text.text = string.Empty;
 		}
 		
@@ -354,9 +354,9 @@ public class HeliController : MonoBehaviour
 	}
 
 
-	void OnTriggerExit (Collider othe)
+	void OnTriggerExit (Collider other)
 	{
-		if (othe.gameObject.tag == "box_Trig") {
+		if (other.gameObject.tag == "box_Trig") {
 			count_down = 10f;
 			alert_for_route.SetActive (false);
 			is_box_Trig = false;
@@ -423,8 +423,8 @@ public class HeliController : MonoBehaviour
 		}
 
 
-		float distc = Vector3.Distance (player_center_object.transform.position, center_object.transform.position);
-		if (distc > boundry_val) {
+		float distance = Vector3.Distance (player_center_object.transform.position, center_object.transform.position);
+		if (distance > boundry_val) {
 			exceedLimit ();
 
 		} else {
@@ -732,7 +732,7 @@ public class HeliController : MonoBehaviour
 		HeliController.isGravity = true;
 		
 		
-		transform.Translate (Vector3.forward * 1.5f * isPlane_Exspeed * Time.deltaTime * 2);
+		transform.Translate (Vector3.forward * 1.5f * speedFactor * Time.deltaTime * 2);
 	}
 	void switch_cam()
 	{

@@ -859,9 +859,9 @@ public class Menu_Manager : MonoBehaviour
 
     IEnumerator print_text()
     {
-        foreach (Text letters in mission)
+        foreach (Text text in mission)
         {
-            letters.text = string.Empty;
+            text.text = string.Empty;
         }
 
         switch (level_number)

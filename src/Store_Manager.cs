@@ -114,21 +114,20 @@ public class Store_Manager : MonoBehaviour {
 
         diffTime = thisTime - lastTime;
 
-        var hours = diffTime.TotalHours;
-        hours = Math.Round(hours * 60);
-        var A = (hours - (hours % 6)) / 6;
+        var minutes = Math.Round(diffTime.TotalHours * 60);
+        var periods = (minutes - (minutes % 6)) / 6;
 
-        if ((A % 1) == 0 && A != 0) {
+        if ((periods % 1) == 0 && periods != 0) {
 
             lastTime = thisTime;
             PlayerPrefs.SetString("lastTime", lastTime.ToString());
 
-            int B = Convert.ToInt32(A);
-            B = Mathf.Clamp(B, 1, 3);
-            if (B <= 1)
-                B = 1;
+            int bonusCount = Convert.ToInt32(periods);
+            bonusCount = Mathf.Clamp(bonusCount, 1, 3);
+            if (bonusCount <= 1)
+                bonusCount = 1;
 
-            Update_Life((10000 * B));
+            Update_Life((10000 * bonusCount));
         }
     }
 
@@ -159,9 +158,9 @@ public class Store_Manager : MonoBehaviour {
         inapp_cash_dialogue.SetActive(false);
     }
 
-    void Update_Life(int bar_Number) {
+    void Update_Life(int amount) {
       
-        health_val += bar_Number;
+        health_val += amount;
         PlayerPrefs.SetInt("health_Index", health_val);
 
         if (health_val > 0) {
@@ -513,8 +512,8 @@ public class Store_Manager : MonoBehaviour {
     public void plane_price_refresh() {
         plane_prices(plane_number);
     }
-    void plane_prices(int p_price) {
-        switch (p_price) {
+    void plane_prices(int p_number) {
+        switch (p_number) {
             case 0:
                 plane_Price.text = prices_Val[0] + "";
                 owned.SetActive(true);

@@ -50,13 +50,13 @@ public class collisionDetect : MonoBehaviour {
 	}	
 	
 
-	void OnCollisionEnter (Collision colli) 
+	void OnCollisionEnter (Collision collision) 
 	{
 		// planeCrash latches on the first crash, so later contacts, even with the other tag, are
 		// ignored.
 		if (!planeCrash) 
 		{
-			if (colli.gameObject.tag == "Environment") 
+			if (collision.gameObject.tag == "Environment") 
 			{
 	
 
@@ -84,7 +84,7 @@ public class collisionDetect : MonoBehaviour {
 			}
 			
 			
-			if (colli.gameObject.tag == "Water") 
+			if (collision.gameObject.tag == "Water") 
 			{
 				
 				
@@ -114,12 +114,12 @@ public class collisionDetect : MonoBehaviour {
 		
 	}
 	
-	void applyForce (int aplyF)
+	void applyForce (int force)
 	{
 		if (forceAp) 
 		{
 			forceAp = false;
-			planeRgb.AddForce(Vector3.forward * aplyF);
+			planeRgb.AddForce(Vector3.forward * force);
 		}
 	}
 

@@ -24,9 +24,9 @@ public class indictorDir : MonoBehaviour {
 
 		player = player_obj.transform.position;
 		
-		foreach (Transform targets in targets)
+		foreach (Transform target in targets)
 		{
-			angleVal = Vector3.Angle(player, targets.transform.forward);
+			angleVal = Vector3.Angle(player, target.forward);
 			transform.eulerAngles = new Vector3(transform.eulerAngles.x, transform.eulerAngles.y, angleVal-90.0f);
 		}
 

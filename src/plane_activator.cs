@@ -33,13 +33,13 @@ public class plane_activator : MonoBehaviour {
         buttonHold = false;
         // Static fields outlive a scene, so the flag is reset on each load.
         is_missionTimeOver = false;
-        foreach (GameObject o in players)
+        foreach (GameObject player in players)
         {
             // Compared by reference to the selected entry; a plane_number outside players throws
             // here.
-            if (o == players[Store_Manager.plane_number])
+            if (player == players[Store_Manager.plane_number])
             {
-                o.SetActive(true);
+                player.SetActive(true);
                 conves.SetActive(true);
 
                 if (isTime_Based)
@@ -48,9 +48,9 @@ public class plane_activator : MonoBehaviour {
                     score_Index = Store_Manager.plane_number;
                 }
             }
-            else if (o)
+            else if (player)
             {
-                o.SetActive(false);
+                player.SetActive(false);
             }
 
         }

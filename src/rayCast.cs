@@ -30,11 +30,11 @@ public class rayCast : MonoBehaviour {
 		{
 			myPos = rayEmiter.position;
 			
-			Vector3 fwd = transform.TransformDirection(Vector3.down);
-			Debug.DrawRay(transform.position, fwd, Color.green);
+			Vector3 down = transform.TransformDirection(Vector3.down);
+			Debug.DrawRay(transform.position, down, Color.green);
 			RaycastHit hit;		
 			
-			if(Physics.Raycast(transform.position,fwd,out hit))
+			if(Physics.Raycast(transform.position,down,out hit))
 			{
 				
 

@@ -31,16 +31,16 @@ public class sliderMgr : MonoBehaviour {
 	
 	void change_images ()
 	{
-		foreach (GameObject images in loading_images)
+		foreach (GameObject image in loading_images)
 		{
-			if (images == loading_images[img_number]) 
+			if (image == loading_images[img_number]) 
 			{
-				images.SetActive (true);
+				image.SetActive (true);
 			}
 			
 			else
 			{
-				images.SetActive (false);
+				image.SetActive (false);
 			}
 			
 		}
