@@ -87,7 +87,7 @@ public class Game_Manager : MonoBehaviour {
 	public GameObject fuel_end_text;
 	
 	private bool alert_fuel_once=true;
-	private int fuel_index=11;
+	private int fuel_index=Store_Manager.fuel_amount;
 	private bool isConsumeFuel;
 	public static bool end_fuel_once;
 	public float fuel_decrease_rate=5f;
