@@ -37,8 +37,8 @@ public class adInitialize : MonoBehaviour {
 
 
 	/// <summary>
-	/// Static, so its value lasts across scene loads. The shown code never sets it back to true, so
-	/// only the first instance to wake runs the setup.
+	/// Static, so its value lasts across scene loads. Nothing sets it back to true, so only the
+	/// first instance to wake runs the setup.
 	/// </summary>
 	public static bool initializeOnce = true;
 	// Use this for initialization
